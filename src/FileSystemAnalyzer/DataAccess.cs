@@ -285,9 +285,9 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
             {
                 string sql;
                 sql = "Select 'Size Greater Than 50 MB' AS File_Size, Count(*)  As NumberOfFiles, IIF(ISNull(Sum(FileSize)),0,Sum(FileSize))/1048576,1 AS SEQ FROM TBL_FILE WHERE " +
-                    "(FileSize/1048576) >50 and ScanId= " + jobID + " " +
+                    "(FileSize/1048576) >50 and ScanId IN(" + jobID + ") " +
                     "Union Select 'File Path Greater Than 255 Characters' AS File_Size, Count(*)  As NumberOfFiles, IIF(ISNull(Sum(FileSize)),0,Sum(FileSize))/1048576,2 AS SEQ FROM TBL_FILE WHERE " +
-                    "LEN(FilePath) >255 and ScanId=" + jobID + " ORDER BY SEQ";  
+                    "LEN(FilePath) >255 and ScanId IN(" + jobID + ") ORDER BY SEQ";  
                 StringBuilder queryObject = new StringBuilder(sql);                
                 ds = m_DALObj.ExecuteRead(queryObject);
                 ds.Tables[0].Columns[0].ColumnName = "Reasons";

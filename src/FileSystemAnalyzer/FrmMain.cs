@@ -23,6 +23,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                 obj_FrmSplash.Show();
                 obj_FrmSplash.Opacity = 1;
                 obj_FrmSplash.Update();
+                Application.DoEvents();
                 System.Threading.Thread.Sleep(3000);
                 obj_FrmSplash.Close();
             }

@@ -89,7 +89,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                     bool isSys = false;
                     bool isDir = false;
                     int Count = 0;
-                    string[] fullpath = dir.Split(new char[] { '\\' });
+                    string[] fullpath = dir.Split(new char[] { '\\', '/' });
                     foreach (string path in fullpath)
                     {
                         Count++;
@@ -242,7 +242,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                     isSys = false;
                     isDir = false;
                     int Count = 0;
-                    string[] fullpath = file.Split(new char[] { '\\' });
+                    string[] fullpath = file.Split(new char[] { '\\', '/' });
                     foreach (string path in fullpath)
                     {
                         Count++;
@@ -323,7 +323,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                 DataTable dsJoblist = new DataTable();
                 dsJoblist = m_objDAL.GetJobs();
                 dsJoblist.Columns[1].ColumnName = "Job Name";
-                dsJoblist.Columns[2].ColumnName = "Create Time";
+                dsJoblist.Columns[3].ColumnName = "Create Time";
                 entViewJobs.f_jobTable = dsJoblist;
             }
             catch (Exception ex)

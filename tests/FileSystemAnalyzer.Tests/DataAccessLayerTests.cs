@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Text;
+using PrinoVex.Archiving.Engine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
+{
+    /// <summary>
+    /// DataAccessLayer on a database of the test's own, through the Jet connection string.
+    /// </summary>
+    public class DataAccessLayerTests
+    {
+        private readonly DataAccessLayer m_dal;
+
+        public DataAccessLayerTests()
+        {
+            string m_folder = Path.Combine(Path.GetTempPath(), "fsa-dal-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileAnaliser.sql"), Path.Combine(m_folder, "FileAnaliser.sql"));
+            m_dal = new DataAccessLayer("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + m_folder + @"\FileAnaliser.mdb",
+                DataAccessLayer.StoreType.MSAccess);
+        }
+
+        [Fact]
+        public void RecordsAreCreatedReadUpdatedAndDeleted()
+        {
+            string[] fields = { "ScanName", "Description", "ScanTime" };
+            int first, second;
+            Assert.True(m_dal.CreateRecord("TBL_JOB", fields, new[] { "one", "it's", "x" }, out first));
+            Assert.True(m_dal.CreateRecord("TBL_JOB", fields, new[] { "two", "d", "x" }, out second));
+            Assert.Equal(first + 1, second);
+
+            DataTable dt = m_dal.ReadRecord("TBL_JOB", null, "ScanID=" + first).Tables[0];
+            Assert.Equal("it's", dt.Rows[0]["Description"]);
+            Assert.True(m_dal.RecordExist("TBL_JOB", "ScanName='two'"));
+
+            Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "renamed" }, "ScanID=" + first));
+            Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "Description" }, new[] { "changed" }, "ScanID", first.ToString()));
+            DataRow row = m_dal.ReadRecord("TBL_JOB", new[] { "ScanName", "Description" }, "WHERE ScanID=" + first).Tables[0].Rows[0];
+            Assert.Equal("renamed", row[0]);
+            Assert.Equal("changed", row[1]);
+
+            Assert.True(m_dal.DeleteRecord("TBL_JOB", "ScanID=" + first));
+            Assert.False(m_dal.RecordExist("TBL_JOB", "ScanID=" + first));
+            Assert.True(m_dal.RecordExist("TBL_JOB", "ScanID=" + second));
+        }
+
+        [Fact]
+        public void TypedValuesAreInsertedAndFiltered()
+        {
+            ListDictionary types = m_dal.getDataTypes("TBL_FILE");
+            Assert.Equal("System.String", types["FileName"]);
+            Assert.Equal("System.Double", types["FileSize"]);
+
+            Filter[] values =
+            {
+                new Filter { FieldName = "ScanID", Value = 7 },
+                new Filter { FieldName = "FileName", Value = "o'neil.txt" },
+                new Filter { FieldName = "FileSize", Value = 1.5 }
+            };
+            int id;
+            Assert.True(m_dal.CreateRecord("TBL_FILE", values, types, out id));
+            Assert.True(id > 0);
+
+            string filter = m_dal.prepareFilter(new[]
+            {
+                new Filter { FieldName = "FileName", Value = "o'neil.txt", Operator = Operator.EQUALTO },
+                new Filter { FieldName = "FileSize", Value = 1, Operator = Operator.GREATERTHAN }
+            }, types);
+            Assert.Equal("FileName ='o''neil.txt' AND FileSize >1", filter);
+            Assert.True(m_dal.RecordExist("TBL_FILE", filter));
+            Assert.False(m_dal.RecordExist("TBL_FILE", m_dal.prepareFilter(new[]
+            {
+                new Filter { FieldName = "FileSize", Value = 1.5, Operator = Operator.NOTEQUALTO }
+            }, types)));
+        }
+
+        [Fact]
+        public void PrimaryKeyIsNamed()
+        {
+            DataTable keys = m_dal.GetPrimaryKeys("TBL_JOB");
+            Assert.Equal("ScanID", ((DataRow)Assert.Single(keys.Rows))["COLUMN_NAME"]);
+        }
+
+        [Fact]
+        public void JetFunctionsAndSyntaxRun()
+        {
+            string threeYearsAgo = DateTime.Now.AddYears(-3).ToString();
+            DataRow row = m_dal.ExecuteRead(new StringBuilder(
+                "SELECT ISNull(NULL) AS [IsNullOfNull], ISNull(5) AS B, LEN(\"abcd\") AS C, " +
+                "(DATEDIFF('YYYY',DATE(),'" + threeYearsAgo + "')* -1) AS D, IIF(1 > 2, 'yes', 'no') AS E, ROUND(2/3.0, 3) AS F, " +
+                "DATEDIFF('YYYY', '" + new DateTime(2019, 12, 31).ToString() + "', '" + new DateTime(2020, 1, 1).ToString() + "') AS G")).Tables[0].Rows[0];
+            Assert.Equal(1L, row["IsNullOfNull"]);
+            Assert.Equal(0L, row["B"]);
+            Assert.Equal(4L, row["C"]);
+            Assert.Equal(3L, row["D"]);
+            Assert.Equal("no", row["E"]);
+            Assert.Equal(0.667, row["F"]);
+            Assert.Equal(1L, row["G"]);
+        }
+    }
+}
