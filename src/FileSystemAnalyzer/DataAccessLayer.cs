@@ -202,7 +202,7 @@ namespace PrinoVex.Archiving.Engine
                 {
                     strFields = strFields + "[" + fields[i] + "],";
 
-                    if (int.TryParse(data[i], out result))
+                    if (int.TryParse(data[i], out result) && result.ToString() == data[i])
                     {
                         //check for integer values to avoid getting quotes for integer values
                         strData = strData + data[i] + ",";
@@ -341,7 +341,7 @@ namespace PrinoVex.Archiving.Engine
                 int result = 0;
                 for (int i = 0; i < fields.Length; i++)
                 {
-                    if (int.TryParse(data[i], out result))
+                    if (int.TryParse(data[i], out result) && result.ToString() == data[i])
                     {
                         insertQuery.Append(fields[i] + " =  " + data[i] + "  ,");
                     }
@@ -507,7 +507,7 @@ namespace PrinoVex.Archiving.Engine
                         break;
 
                     case "System.DateTime":
-                        strValue = "'" + vFieldValue + "'";
+                        strValue = "'" + Convert.ToString(vFieldValue).Replace("'", "''") + "'";
                         break;
 
                     case "System.Int32":
@@ -518,7 +518,7 @@ namespace PrinoVex.Archiving.Engine
                         strValue = Convert.ToDouble(vFieldValue).ToString();
                         break;
                     default:
-                        strValue = "'" + vFieldValue + "'";
+                        strValue = "'" + Convert.ToString(vFieldValue).Replace("'", "''") + "'";
                         break;
                 }
             }
@@ -650,18 +650,18 @@ namespace PrinoVex.Archiving.Engine
                             break;
 
                         case "System.DateTime":
-                            value = "'" + value + "'";
+                            value = "'" + value.Replace("'", "''") + "'";
                             break;
 
                         case "System.Int32":
-                            //just to make nonstring value as it
+                            value = Convert.ToInt32(filter.Value).ToString();
                             break;
 
                         case "System.Double" :
-                            //just to make nonstring value as it
+                            value = Convert.ToDouble(filter.Value).ToString();
                             break;
                         default:
-                            value = "'" + value + "'";
+                            value = "'" + value.Replace("'", "''") + "'";
                             break;
                     }
 
@@ -712,9 +712,9 @@ namespace PrinoVex.Archiving.Engine
                 Connection.Open();
                 if (command.ExecuteNonQuery() > 0)
                 {
-                    string selectString = "Select @@Identity";
+                    string selectString = m_DatabaseType == StoreType.SQLite ? "SELECT last_insert_rowid()" : "Select @@Identity";
                     command.CommandText = selectString;
-                    id = (int)command.ExecuteScalar();
+                    id = Convert.ToInt32(command.ExecuteScalar());
                     return true;
                 }
             }
@@ -776,7 +776,7 @@ namespace PrinoVex.Archiving.Engine
                 int result = 0;
                 for (int i = 0; i < fields.Length; i++)
                 {
-                    if (int.TryParse(data[i], out result))
+                    if (int.TryParse(data[i], out result) && result.ToString() == data[i])
                     {
                         insertQuery.Append(fields[i] + " =  " + data[i] + "  ,");
                     }

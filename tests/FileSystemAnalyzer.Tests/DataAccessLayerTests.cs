@@ -31,19 +31,18 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
         {
             string[] fields = { "ScanName", "Description", "ScanTime" };
             int first, second;
-            Assert.True(m_dal.CreateRecord("TBL_JOB", fields, new[] { "one", "it's", "x" }, out first));
+            Assert.True(m_dal.CreateRecord("TBL_JOB", fields, new[] { "01", "it's", "x" }, out first));
             Assert.True(m_dal.CreateRecord("TBL_JOB", fields, new[] { "two", "d", "x" }, out second));
             Assert.Equal(first + 1, second);
 
             DataTable dt = m_dal.ReadRecord("TBL_JOB", null, "ScanID=" + first).Tables[0];
-            Assert.Equal("it's", dt.Rows[0]["Description"]);
+            Assert.Equal(new object[] { "01", "it's" }, new[] { dt.Rows[0]["ScanName"], dt.Rows[0]["Description"] });
             Assert.True(m_dal.RecordExist("TBL_JOB", "ScanName='two'"));
 
-            Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "renamed" }, "ScanID=" + first));
-            Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "Description" }, new[] { "changed" }, "ScanID", first.ToString()));
+            Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "007" }, "ScanID=" + first));
+            Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "Description" }, new[] { "+5" }, "ScanID", first.ToString()));
             DataRow row = m_dal.ReadRecord("TBL_JOB", new[] { "ScanName", "Description" }, "WHERE ScanID=" + first).Tables[0].Rows[0];
-            Assert.Equal("renamed", row[0]);
-            Assert.Equal("changed", row[1]);
+            Assert.Equal(new object[] { "007", "+5" }, new[] { row[0], row[1] });
 
             Assert.True(m_dal.DeleteRecord("TBL_JOB", "ScanID=" + first));
             Assert.False(m_dal.RecordExist("TBL_JOB", "ScanID=" + first));
@@ -74,10 +73,27 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             }, types);
             Assert.Equal("FileName ='o''neil.txt' AND FileSize >1", filter);
             Assert.True(m_dal.RecordExist("TBL_FILE", filter));
+
+            // a column with no known type takes its value quoted, its quotes doubled
+            Filter[] untyped = { new Filter { FieldName = "FilePath", Value = "o'neil", Operator = Operator.EQUALTO } };
+            Assert.True(m_dal.CreateRecord("TBL_FILE", untyped, new ListDictionary()));
+            Assert.True(m_dal.RecordExist("TBL_FILE", m_dal.prepareFilter(untyped, new ListDictionary())));
             Assert.False(m_dal.RecordExist("TBL_FILE", m_dal.prepareFilter(new[]
             {
                 new Filter { FieldName = "FileSize", Value = 1.5, Operator = Operator.NOTEQUALTO }
             }, types)));
+        }
+
+        [Fact]
+        public void IdOfANewRecordIsReturnedOnSQLite()
+        {
+            DataAccessLayer dal = new DataAccessLayer("Data Source=" + Path.Combine(Path.GetTempPath(), "fsa-" + Guid.NewGuid().ToString("N") + ".db"),
+                DataAccessLayer.StoreType.SQLite);
+            dal.ExecuteQuery(new StringBuilder("CREATE TABLE TBL_JOB (ScanID INTEGER PRIMARY KEY, ScanName TEXT)"));
+            int first, second;
+            Assert.True(dal.CreateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "one" }, out first));
+            Assert.True(dal.CreateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "two" }, out second));
+            Assert.Equal(new[] { 1, 2 }, new[] { first, second });
         }
 
         [Fact]

@@ -125,8 +125,12 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Controlls
             if (e.Error != null)
             {
                 logException("workerThread_RunWorkerCompleted", e.Error);
+                ShowAlert(ConstantHolder.ScanFailed);
             }
-            ShowAlert(ObjectHolder.m_FileCount == 0 ? ConstantHolder.ZeroFileCount : ConstantHolder.ScanIsDone);
+            else
+            {
+                ShowAlert(ObjectHolder.m_FileCount == 0 ? ConstantHolder.ZeroFileCount : ConstantHolder.ScanIsDone);
+            }
             if (ScanComplete != null)
             {
                 ScanComplete();
