@@ -111,15 +111,6 @@ namespace System.Data.OleDb
             sql = Regex.Replace(sql, @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
             return Regex.Replace(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+(.*)$", "SELECT $2 LIMIT $1", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
-
-        /// <summary>
-        /// An integer comes back as Int32, as Jet's Long does.
-        /// </summary>
-        public override object ExecuteScalar()
-        {
-            object obj_Value = base.ExecuteScalar();
-            return obj_Value is long ? (object)Convert.ToInt32(obj_Value) : obj_Value;
-        }
     }
 
     /// <summary>
