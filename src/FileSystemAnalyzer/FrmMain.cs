@@ -34,15 +34,15 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         }
         private void Form1_Load(object sender, EventArgs e)
         {
-            LoadControllViewJobs();
+            LoadControlViewJobs();
         }
-        public void LoadContrllAddJob()
+        public void LoadControlAddJob()
         {
             try
             {
                 AddJob Obj_AddJobUserControl = new AddJob();
-                Obj_AddJobUserControl.ScanComplete += new AddJob.OnScanComplete(Obj_ViewJobsUserContol_ScanComplete);
-                Obj_AddJobUserControl.ScanStart += new AddJob.OnScanStart(Desable_AddJob_ScanStart);
+                Obj_AddJobUserControl.ScanComplete += new AddJob.OnScanComplete(Obj_AddJobUserControl_ScanComplete);
+                Obj_AddJobUserControl.ScanStart += new AddJob.OnScanStart(Obj_AddJobUserControl_ScanStart);
                 panelforUserControl.Controls.Clear();
                 Obj_AddJobUserControl.Dock = DockStyle.Fill;
                 panelforUserControl.Controls.Add(Obj_AddJobUserControl);
@@ -50,32 +50,32 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
             }
             catch (Exception ex)
             {
-                logException("LoadContrllAddJob", ex);
+                logException("LoadControlAddJob", ex);
             }
         }
-        public void LoadControllViewJobs()
+        public void LoadControlViewJobs()
         {
             try
             {
-                ViewJobs Obj_ViewJobsUserContol = new ViewJobs();
-                Obj_ViewJobsUserContol.AddJob += new ViewJobs.OnAddJob(Obj_ViewJobsUserContol_AddJob);
-                Obj_ViewJobsUserContol.Analyze += new ViewJobs.OnAnalyze(Obj_ViewReportsUserControl_Analyze);
+                ViewJobs Obj_ViewJobsUserControl = new ViewJobs();
+                Obj_ViewJobsUserControl.AddJob += new ViewJobs.OnAddJob(Obj_ViewJobsUserControl_AddJob);
+                Obj_ViewJobsUserControl.Analyze += new ViewJobs.OnAnalyze(Obj_ViewJobsUserControl_Analyze);
                 panelforUserControl.Controls.Clear();
-                Obj_ViewJobsUserContol.Dock = DockStyle.Fill;
-                panelforUserControl.Controls.Add(Obj_ViewJobsUserContol);
+                Obj_ViewJobsUserControl.Dock = DockStyle.Fill;
+                panelforUserControl.Controls.Add(Obj_ViewJobsUserControl);
                 panelforUserControl.Refresh();
             }
             catch (Exception ex)
             {
-                logException("LoadControllViewJobs", ex);
+                logException("LoadControlViewJobs", ex);
             }
         }
-        public void LoadContrlViewReports()
+        public void LoadControlViewReports()
         {
             try
             {
                 ViewReports Obj_ViewReportsUserControl = new ViewReports();
-                Obj_ViewReportsUserControl.CloseReports += new ViewReports.OnCloseReports(Obj_ViewJobsUserContol_CloseReports);
+                Obj_ViewReportsUserControl.CloseReports += new ViewReports.OnCloseReports(Obj_ViewReportsUserControl_CloseReports);
                 panelforUserControl.Controls.Clear();
                 Obj_ViewReportsUserControl.Dock = DockStyle.Fill;
                 panelforUserControl.Controls.Add(Obj_ViewReportsUserControl);
@@ -83,36 +83,36 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
             }
             catch (Exception ex)
             {
-                logException("LoadContrlViewReports", ex);
+                logException("LoadControlViewReports", ex);
             }
         }
 
-        private void Obj_ViewJobsUserContol_AddJob()
+        private void Obj_ViewJobsUserControl_AddJob()
         {
-            LoadContrllAddJob();
+            LoadControlAddJob();
         }
-        private void Obj_ViewJobsUserContol_CloseReports()
+        private void Obj_ViewReportsUserControl_CloseReports()
         {
-            LoadControllViewJobs();
+            LoadControlViewJobs();
         }
 
-        private void Obj_ViewJobsUserContol_ScanComplete()
+        private void Obj_AddJobUserControl_ScanComplete()
         {
-            LoadControllViewJobs();
+            LoadControlViewJobs();
 
             toolStripBtn_createJob.Enabled = true;
             toolStripBtn_JobList.Enabled = true;
             jobListToolStripMenuItem1.Enabled = true;
         }
-        private void Desable_AddJob_ScanStart()
+        private void Obj_AddJobUserControl_ScanStart()
         {
             toolStripBtn_createJob.Enabled = false;
             toolStripBtn_JobList.Enabled = false;
             jobListToolStripMenuItem1.Enabled = false;
         }
-        private void Obj_ViewReportsUserControl_Analyze()
+        private void Obj_ViewJobsUserControl_Analyze()
         {
-            LoadContrlViewReports();
+            LoadControlViewReports();
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
@@ -126,12 +126,12 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         }
         private void toolStripBtn_JobList_Click(object sender, EventArgs e)
         {
-            LoadControllViewJobs();
+            LoadControlViewJobs();
         }
 
         private void toolStripBtn_createJob_Click(object sender, EventArgs e)
         {
-            LoadContrllAddJob();
+            LoadControlAddJob();
         }
 
         private void toolStripBtn_Exit_Click(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
 
         private void jobListToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            LoadControllViewJobs();
+            LoadControlViewJobs();
         }
 
         private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
