@@ -29,18 +29,18 @@ namespace System.Data.OleDb
         {
             DbConnectionStringBuilder obj_Builder = new DbConnectionStringBuilder();
             obj_Builder.ConnectionString = connectionString;
-            string m_DataSource = Convert.ToString(obj_Builder["Data Source"]).Replace('\\', Path.DirectorySeparatorChar);
-            if (!File.Exists(m_DataSource))
+            string dataSource = Convert.ToString(obj_Builder["Data Source"]).Replace('\\', Path.DirectorySeparatorChar);
+            if (!File.Exists(dataSource))
             {
-                using (SqliteConnection obj_Connection = new SqliteConnection("Data Source=" + m_DataSource))
+                using (SqliteConnection obj_Connection = new SqliteConnection("Data Source=" + dataSource))
                 {
                     obj_Connection.Open();
                     SqliteCommand obj_Command = obj_Connection.CreateCommand();
-                    obj_Command.CommandText = File.ReadAllText(Path.ChangeExtension(m_DataSource, ".sql"));
+                    obj_Command.CommandText = File.ReadAllText(Path.ChangeExtension(dataSource, ".sql"));
                     obj_Command.ExecuteNonQuery();
                 }
             }
-            return m_DataSource;
+            return dataSource;
         }
 
         /// <summary>

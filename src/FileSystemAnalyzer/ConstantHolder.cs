@@ -11,7 +11,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Common
         public static string SelectJobFirst = "Select job first";
         public static string ZeroFileCount = "Zero file count";
         public static string ScanFailed = "Scanning failed, see the log file";
-        public static string InstancalreadyOpen = "A instance is already open";
+        public static string InstanceAlreadyOpen = "A instance is already open";
         public static string FrmMainCloseMessage = "Are you sure you would like to cancel the current activity and close the application? Click Yes to close the File System Analyzer else No to continue.";
     }
 }

@@ -28,7 +28,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                 catch (IOException)
                 {
                     PrinoVex.Gadgets.Util.ShowAlert("QUARENOR", ConfigurationManager.AppSettings["ProductName"],
-                        ConstantHolder.InstancalreadyOpen, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
+                        ConstantHolder.InstanceAlreadyOpen, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
                     return;
                 }
                 Application.EnableVisualStyles();

@@ -19,10 +19,10 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
 
         public DataAccessLayerTests()
         {
-            string m_folder = Path.Combine(Path.GetTempPath(), "fsa-dal-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_folder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileAnaliser.sql"), Path.Combine(m_folder, "FileAnaliser.sql"));
-            m_dal = new DataAccessLayer("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + m_folder + @"\FileAnaliser.mdb",
+            string folder = Path.Combine(Path.GetTempPath(), "fsa-dal-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileAnaliser.sql"), Path.Combine(folder, "FileAnaliser.sql"));
+            m_dal = new DataAccessLayer("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + folder + @"\FileAnaliser.mdb",
                 DataAccessLayer.StoreType.MSAccess);
         }
 

@@ -33,18 +33,18 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Controlls
                 {
                     return;
                 }
-                string m_path = folderBrowserDialog1.SelectedPath;
-                if (lstFolders.Items.Contains(m_path))
+                string selectedPath = folderBrowserDialog1.SelectedPath;
+                if (lstFolders.Items.Contains(selectedPath))
                 {
                     ShowAlert(ConstantHolder.AlreadyExist);
                 }
-                else if (Directory.GetFileSystemEntries(m_path).Length == 0)
+                else if (Directory.GetFileSystemEntries(selectedPath).Length == 0)
                 {
                     ShowAlert(ConstantHolder.EmptyFolder);
                 }
                 else
                 {
-                    lstFolders.Items.Add(m_path);
+                    lstFolders.Items.Add(selectedPath);
                 }
             }
             catch (Exception ex)
