@@ -78,8 +78,6 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                 {
                     string[] Dires = Directory.GetDirectories(dir, "*.*", SearchOption.TopDirectoryOnly);
                     fillScanDetail(ScanID, dir, i);
-                    string dirpath1 = null;
-                    string dirname = null;
                     long size = 0;
                     DateTime laccess;
                     DateTime lModified;
@@ -88,13 +86,8 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                     bool isArchive = false;
                     bool isSys = false;
                     bool isDir = false;
-                    int Count = 0;
                     string[] fullpath = dir.Split(new char[] { '\\', '/' });
-                    foreach (string path in fullpath)
-                    {
-                        Count++;
-                    }
-                    string filename = fullpath[Count - 1];
+                    string filename = fullpath[fullpath.Length - 1];
                     FileInfo objFileInfo = new FileInfo(dir);
                     FileAttributes att = objFileInfo.Attributes;
                         string attributes = att.ToString();
@@ -122,15 +115,12 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                                 isDir = true;
                             }
                         }
-                        FileInfo file1 = new FileInfo(dir);
-                        dirpath1 = dir;
-                        dirname = filename;
                         size = GetDirectorySize(dir);
                         laccess = objFileInfo.LastAccessTime;
                         lModified = objFileInfo.LastWriteTime;
                         //Dataacess method calling to insert folder data
                         string[] folderdeta = { "ScanID", "FolderName", "FolderPath", "FolderSize", "LastAccesed", "LastModified", "IsDirectory", "IsHidden", "IsReadOnly", "IsArchive", "IsSystem" };
-                        string[] fvaluefolder = { ScanID.ToString(), dirname, dirpath1, size.ToString(), laccess.ToString(), lModified.ToString(), isDir.ToString(), isHidden.ToString(), isReadOnly.ToString(), isArchive.ToString(), isSys.ToString() };
+                        string[] fvaluefolder = { ScanID.ToString(), filename, dir, size.ToString(), laccess.ToString(), lModified.ToString(), isDir.ToString(), isHidden.ToString(), isReadOnly.ToString(), isArchive.ToString(), isSys.ToString() };
                         int retValue = m_objDAL.InsertFolderDetail(folderdeta, fvaluefolder);
                         if (retValue != 0)
                         {
@@ -220,9 +210,6 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         /// <returns>nothing</returns>
         public void FillFiles(int ScanID, string[] FilePaths, int SequenceID)
         {
-            string dirpath1 = null;
-            string dirname1 = null;
-            string extension1 = null;
             long size1 = 0;
             DateTime laccess;
             DateTime lModified;
@@ -241,13 +228,8 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                     isArchive = false;
                     isSys = false;
                     isDir = false;
-                    int Count = 0;
                     string[] fullpath = file.Split(new char[] { '\\', '/' });
-                    foreach (string path in fullpath)
-                    {
-                        Count++;
-                    }
-                    string filename = fullpath[Count - 1];
+                    string filename = fullpath[fullpath.Length - 1];
                     FileInfo objFileInfo = new FileInfo(file);
                     FileAttributes att = objFileInfo.Attributes;
                     string ext = Path.GetExtension(file);
@@ -275,9 +257,6 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                             isDir = true;
                         }
                     }
-                    dirpath1 = file;
-                    dirname1 = filename;
-                    extension1 = ext;
                     size1 = objFileInfo.Length;
                     laccess = objFileInfo.LastAccessTime;
                     lModified = objFileInfo.LastWriteTime; int Level = 0;
@@ -292,7 +271,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                     //Dataacess method calling to insert file data
 
                     string[] fileArr = { "ScanID", "SequenceID", "FileName", "Extension","FilePath", "FileSize", "LastAccesed", "LastModified", "Level", "IsDirectory", "IsHidden", "IsReadOnly", "IsArchive", "IsSystem" };
-                    string[] fvaluesArr = { ScanID.ToString(), SequenceID.ToString(), dirname1, extension1, dirpath1, size1.ToString(), laccess.ToString(), lModified.ToString(), Level.ToString(), isDir.ToString(), isHidden.ToString(), isReadOnly.ToString(), isArchive.ToString(), isSys.ToString() };
+                    string[] fvaluesArr = { ScanID.ToString(), SequenceID.ToString(), filename, ext, file, size1.ToString(), laccess.ToString(), lModified.ToString(), Level.ToString(), isDir.ToString(), isHidden.ToString(), isReadOnly.ToString(), isArchive.ToString(), isSys.ToString() };
                     bool retvalue = m_objDAL.InsertFileDetail(fileArr, fvaluesArr);
                     if (retvalue)
                     {
@@ -320,8 +299,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataTable dsJoblist = new DataTable();
-                dsJoblist = m_objDAL.GetJobs();
+                DataTable dsJoblist = m_objDAL.GetJobs();
                 dsJoblist.Columns[1].ColumnName = "Job Name";
                 dsJoblist.Columns[3].ColumnName = "Create Time";
                 entViewJobs.f_jobTable = dsJoblist;
@@ -365,9 +343,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataTable dtDescription = null;
-                dtDescription = m_objDAL.GetJobsFromId(entViewReports.f_JobID);
-                entViewReports.f_dsDescription = dtDescription;
+                entViewReports.f_dsDescription = m_objDAL.GetJobsFromId(entViewReports.f_JobID);
             }
             catch (Exception ex)
             {
@@ -385,9 +361,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataSet dsJobscanpath = new DataSet();
-                dsJobscanpath = m_objDAL.GetJobScanPath(entViewReports.f_JobID);
-                entViewReports.f_dsJobScanPath = dsJobscanpath;
+                entViewReports.f_dsJobScanPath = m_objDAL.GetJobScanPath(entViewReports.f_JobID);
             }
             catch (Exception ex)
             {
@@ -405,9 +379,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataSet dsExtensionReport = new DataSet();
-                dsExtensionReport = m_objDAL.GetExtensionReport(entViewReports.F_QueryFilter);
-                entViewReports.F_dsExtensionReport = dsExtensionReport;
+                entViewReports.F_dsExtensionReport = m_objDAL.GetExtensionReport(entViewReports.F_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -425,9 +397,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataSet dsSizeReport = new DataSet();
-                dsSizeReport = m_objDAL.GetSizeReport(entViewReports.F_QueryFilter);
-                entViewReports.f_dsSizeReport = dsSizeReport;
+                entViewReports.f_dsSizeReport = m_objDAL.GetSizeReport(entViewReports.F_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -445,9 +415,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataSet dsLastAccessReport = new DataSet();
-                dsLastAccessReport = m_objDAL.GetLastAccessReport(entViewReports.F_QueryFilter);
-                entViewReports.F_dsLastAccessedReport = dsLastAccessReport;
+                entViewReports.F_dsLastAccessedReport = m_objDAL.GetLastAccessReport(entViewReports.F_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -465,9 +433,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataSet dsHistoryReport = new DataSet();
-                dsHistoryReport = m_objDAL.GetHistoryReport(entViewReports.F_QueryFilter);
-                entViewReports.f_dsHistoryReport = dsHistoryReport;
+                entViewReports.f_dsHistoryReport = m_objDAL.GetHistoryReport(entViewReports.F_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -485,9 +451,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataSet dsLevelReport = new DataSet();
-                dsLevelReport = m_objDAL.GetLevelReport(entViewReports.F_QueryFilter);
-                entViewReports.f_dsLevelReports = dsLevelReport;
+                entViewReports.f_dsLevelReports = m_objDAL.GetLevelReport(entViewReports.F_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -504,9 +468,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                DataSet dsUnableToMigrateReport = new DataSet();
-                dsUnableToMigrateReport = m_objDAL.GetUnableToMigrateReport(entViewReports.F_QueryFilter);
-                entViewReports.f_dsUnableToMigrateReports = dsUnableToMigrateReport;
+                entViewReports.f_dsUnableToMigrateReports = m_objDAL.GetUnableToMigrateReport(entViewReports.F_QueryFilter);
             }
             catch (Exception ex)
             {
