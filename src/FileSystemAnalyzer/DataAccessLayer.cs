@@ -213,7 +213,7 @@ namespace PrinoVex.Archiving.Engine
 
                         if (data[i] != null)
                         {
-                            EncodedValue = Convert.ToString(data[i]).Replace("'", "''");
+                            EncodedValue = data[i].Replace("'", "''");
                         }
 
                         strData = strData + "'" + EncodedValue + "' ,";
@@ -564,15 +564,12 @@ namespace PrinoVex.Archiving.Engine
             {
                 string strQuery = "SELECT TOP 1 * FROM " + tableName;
                 
-                string[] PrimaryKeys = new string[0];
-
                 Connection = getConnection();
                 Command = getCommand(strQuery, Connection);
                 adapter = getDataAdapter(Command);
 
                 DataSet feedTable = new DataSet();
                 adapter.Fill(feedTable);
-                DataColumn[] Keys= feedTable.Tables[0].PrimaryKey;
 
 
                 DataTable dt = feedTable.Tables[0];
@@ -613,8 +610,7 @@ namespace PrinoVex.Archiving.Engine
                 try
                 {
 
-                    string key = null;
-                    key = key + filter.FieldName + " ";
+                    string key = filter.FieldName + " ";
                     string value = filter.Value.ToString();
 
                     switch (filter.Operator)
@@ -1018,11 +1014,11 @@ namespace PrinoVex.Archiving.Engine
                 Connection.Open();
                 strQuery = "DROP INDEX EmailIndex; ";
 
-                command = getCommand(strQuery.ToString(), Connection);
+                command = getCommand(strQuery, Connection);
                 command.ExecuteNonQuery();
                 strQuery = "CREATE INDEX [EmailIndex] ON [Email] ([EmailID],[ReceivedTime])";
 
-                command1 = getCommand(strQuery.ToString(), Connection);
+                command1 = getCommand(strQuery, Connection);
                 command1.ExecuteNonQuery();
 
             }
