@@ -379,7 +379,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                entViewReports.F_dsExtensionReport = m_objDAL.GetExtensionReport(entViewReports.F_QueryFilter);
+                entViewReports.f_dsExtensionReport = m_objDAL.GetExtensionReport(entViewReports.f_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -397,7 +397,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                entViewReports.f_dsSizeReport = m_objDAL.GetSizeReport(entViewReports.F_QueryFilter);
+                entViewReports.f_dsSizeReport = m_objDAL.GetSizeReport(entViewReports.f_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -415,7 +415,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                entViewReports.F_dsLastAccessedReport = m_objDAL.GetLastAccessReport(entViewReports.F_QueryFilter);
+                entViewReports.f_dsLastAccessedReport = m_objDAL.GetLastAccessReport(entViewReports.f_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -433,7 +433,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                entViewReports.f_dsHistoryReport = m_objDAL.GetHistoryReport(entViewReports.F_QueryFilter);
+                entViewReports.f_dsHistoryReport = m_objDAL.GetHistoryReport(entViewReports.f_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -451,7 +451,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                entViewReports.f_dsLevelReports = m_objDAL.GetLevelReport(entViewReports.F_QueryFilter);
+                entViewReports.f_dsLevelReports = m_objDAL.GetLevelReport(entViewReports.f_QueryFilter);
             }
             catch (Exception ex)
             {
@@ -468,7 +468,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             try
             {
-                entViewReports.f_dsUnableToMigrateReports = m_objDAL.GetUnableToMigrateReport(entViewReports.F_QueryFilter);
+                entViewReports.f_dsUnableToMigrateReports = m_objDAL.GetUnableToMigrateReport(entViewReports.f_QueryFilter);
             }
             catch (Exception ex)
             {

@@ -43,7 +43,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
                 reports.f_SelectedJobTable.ImportRow(job);
             }
             BusinessAccessLayer bal = new BusinessAccessLayer();
-            reports.F_QueryFilter = bal.GetQueryFilter(reports);
+            reports.f_QueryFilter = bal.GetQueryFilter(reports);
             bal.GetExtensionReport(reports);
             bal.GetSizeReport(reports);
             bal.GetLastAccessedReport(reports);
@@ -79,10 +79,10 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             EntViewReports reports = Reports(job);
 
             Assert.Equal(".bin:1 .doc:1 .iso:1 .txt:3", string.Join(" ",
-                Array.ConvertAll(reports.F_dsExtensionReport.Tables[0].Select("", "[File Extension]"), r => r[0] + ":" + r[1])));
+                Array.ConvertAll(reports.f_dsExtensionReport.Tables[0].Select("", "[File Extension]"), r => r[0] + ":" + r[1])));
             Assert.Equal("4:0 1:2 0:0 1:60 0:0 0:0", Rows(reports.f_dsSizeReport));
             Assert.Equal("5:62 0:0 1:0 0:0 0:0", Rows(reports.f_dsHistoryReport));
-            Assert.Equal("5:62 0:0 0:0 0:0 1:0", Rows(reports.F_dsLastAccessedReport));
+            Assert.Equal("5:62 0:0 0:0 0:0 1:0", Rows(reports.f_dsLastAccessedReport));
             Assert.Equal("1:60 1:0", Rows(reports.f_dsUnableToMigrateReports));
             DataTable levels = reports.f_dsLevelReports.Tables[0];
             Assert.Equal(5 + (LevelSequence(m_rootLevel) == LevelSequence(m_rootLevel + 5) ? 1 : 0),
@@ -90,7 +90,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             Assert.Equal(6, Convert.ToInt32(levels.Compute("SUM([File Count])", "")));
 
             DataAccess dal = new DataAccess();
-            string id = reports.F_QueryFilter;
+            string id = reports.f_QueryFilter;
             Assert.Equal(new[] { "a.txt", "b.txt", "long.txt" }, Names(dal.GetExtensionFileList(id, ".txt")));
             Assert.Equal(new[] { "mid.bin" }, Names(dal.GetSizeFileList(id, "2")));
             Assert.Equal(new[] { "old.doc" }, Names(dal.GetHistoryFileList(id, "3")));
@@ -111,7 +111,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
 
             Assert.Equal("8:0 2:4 0:0 2:120 0:0 0:0", Rows(reports.f_dsSizeReport));
             Assert.Equal("2:120 2:0", Rows(reports.f_dsUnableToMigrateReports));
-            Assert.Equal(2, new DataAccess().GetNotMigratableFileList(reports.F_QueryFilter, "2").Tables[0].Rows.Count);
+            Assert.Equal(2, new DataAccess().GetNotMigratableFileList(reports.f_QueryFilter, "2").Tables[0].Rows.Count);
 
             reports.f_JobID = Convert.ToInt32(second[0]);
             BusinessAccessLayer bal = new BusinessAccessLayer();

@@ -28,16 +28,16 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Controlls
             try
             {
                 m_entViewReports.f_SelectedJobTable = ObjectHolder.obj_jobGridDataTable;
-                m_entViewReports.F_QueryFilter = m_objBAL.GetQueryFilter(m_entViewReports);
+                m_entViewReports.f_QueryFilter = m_objBAL.GetQueryFilter(m_entViewReports);
                 m_objBAL.GetExtensionReport(m_entViewReports);
                 m_objBAL.GetSizeReport(m_entViewReports);
                 m_objBAL.GetLastAccessedReport(m_entViewReports);
                 m_objBAL.GetHistoryReport(m_entViewReports);
                 m_objBAL.GetLevelReport(m_entViewReports);
                 m_objBAL.GetUnableToMigrateReport(m_entViewReports);
-                dgvExtension.DataSource = m_entViewReports.F_dsExtensionReport.Tables[0];
+                dgvExtension.DataSource = m_entViewReports.f_dsExtensionReport.Tables[0];
                 dgvSize.DataSource = m_entViewReports.f_dsSizeReport.Tables[0];
-                dgvLastAccessed.DataSource = m_entViewReports.F_dsLastAccessedReport.Tables[0];
+                dgvLastAccessed.DataSource = m_entViewReports.f_dsLastAccessedReport.Tables[0];
                 dgvHistory.DataSource = m_entViewReports.f_dsHistoryReport.Tables[0];
                 dgvLevel.DataSource = m_entViewReports.f_dsLevelReports.Tables[0];
                 dgvUnableToMigrate.DataSource = m_entViewReports.f_dsUnableToMigrateReports.Tables[0];
@@ -92,7 +92,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Controlls
                 }
                 DataGridView obj_Grid = (DataGridView)sender;
                 DataRowView obj_Row = (DataRowView)obj_Grid.Rows[e.RowIndex].DataBoundItem;
-                ObjectHolder.m_JobID = m_entViewReports.F_QueryFilter;
+                ObjectHolder.m_JobID = m_entViewReports.f_QueryFilter;
                 ObjectHolder.m_ReportName = obj_Grid.Parent.Text;
                 if (obj_Grid == dgvExtension)
                 {

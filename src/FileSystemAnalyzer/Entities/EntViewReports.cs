@@ -9,9 +9,9 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Entities
         private int _f_JobID;
         private DataSet _f_dsJobScanPath;
         private DataSet _f_dsExtensionReport;
-        private string f_QueryFilter;
+        private string _f_QueryFilter;
         private DataSet _f_dsSizeReport;
-        private DataSet f_dsLastAccessedReport;
+        private DataSet _f_dsLastAccessedReport;
         private DataSet _f_dsHistoryReport;
         private DataSet _f_dsLevelReports;
         private DataSet _f_dsUnableToMigrateReports;
@@ -40,16 +40,16 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Entities
             set { _f_dsJobScanPath = value; }
         }
 
-        public DataSet F_dsExtensionReport
+        public DataSet f_dsExtensionReport
         {
             get { return _f_dsExtensionReport; }
             set { _f_dsExtensionReport = value; }
         }
 
-        public string F_QueryFilter
+        public string f_QueryFilter
         {
-            get { return f_QueryFilter; }
-            set { f_QueryFilter = value; }
+            get { return _f_QueryFilter; }
+            set { _f_QueryFilter = value; }
         }
 
         public DataSet f_dsSizeReport
@@ -58,10 +58,10 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Entities
             set { _f_dsSizeReport = value; }
         }
 
-        public DataSet F_dsLastAccessedReport
+        public DataSet f_dsLastAccessedReport
         {
-            get { return f_dsLastAccessedReport; }
-            set { f_dsLastAccessedReport = value; }
+            get { return _f_dsLastAccessedReport; }
+            set { _f_dsLastAccessedReport = value; }
         }
 
         public DataSet f_dsHistoryReport
