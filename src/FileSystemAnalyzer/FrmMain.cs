@@ -32,7 +32,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                 logException("doSplash", ex);
             }
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void FrmMain_Load(object sender, EventArgs e)
         {
             LoadControlViewJobs();
         }
