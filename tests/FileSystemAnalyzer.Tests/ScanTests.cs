@@ -44,6 +44,19 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
         }
 
         [Fact]
+        public void ScanOfFoldersWithoutFilesIsListed()
+        {
+            string root = Jobs.NewFolder();
+            Directory.CreateDirectory(Path.Combine(root, "sub"));
+
+            DataRow job = Jobs.Scan("no files " + Guid.NewGuid(), root);
+
+            Assert.NotNull(job);
+            Assert.Equal(2L, job["FOLDERCOUNT"]);
+            Assert.Equal(0L, job["FILECOUNT"]);
+        }
+
+        [Fact]
         public void ScanOfAMissingFolderStoresNothing()
         {
             string name = "missing " + Guid.NewGuid();
