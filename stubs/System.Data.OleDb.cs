@@ -44,11 +44,11 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// Jet's DATEDIFF('yyyy', d1, d2): the number of calendar years from d1 to d2.
+        /// Jet's DATEDIFF('d', d1, d2): the number of days from the date of d1 to the date of d2.
         /// </summary>
         private static int? DateDiff(string interval, string date1, string date2)
         {
-            if (!string.Equals(interval, "YYYY", StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(interval, "D", StringComparison.OrdinalIgnoreCase))
             {
                 throw new NotSupportedException("DATEDIFF interval " + interval);
             }
@@ -56,7 +56,7 @@ namespace System.Data.OleDb
             {
                 return null;
             }
-            return DateTime.Parse(date2, CultureInfo.CurrentCulture).Year - DateTime.Parse(date1, CultureInfo.CurrentCulture).Year;
+            return (DateTime.Parse(date2, CultureInfo.CurrentCulture).Date - DateTime.Parse(date1, CultureInfo.CurrentCulture).Date).Days;
         }
 
         /// <summary>

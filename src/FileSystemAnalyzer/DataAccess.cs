@@ -181,15 +181,15 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
             {
                 string sql;
                 sql = "SELECT 'LessThan 1 Year' AS LASTMODIFIED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,1 AS SEQ FROM " +
-                    " TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1) < 1 AND SCANID IN(" + jobID + ")" +
+                    " TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365) < 1 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'Between 1 Year To 3 Year' AS LASTMODIFIED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,2 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1) < 3 AND (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 1 AND SCANID IN(" + jobID + ")" +
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365) < 3 AND (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 1 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'Between 3 Years To 5 Years' AS LASTMODIFIED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,3 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  < 5 AND (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 3 AND SCANID IN(" + jobID + ")" +
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  < 5 AND (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 3 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'Between 5 Years To 10 Years' AS LASTMODIFIED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,4 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 5 AND (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  < 10 AND SCANID IN(" + jobID + ")" +
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 5 AND (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  < 10 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'More Than 10 Years' AS LASTMODIFIED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,5 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 10 AND SCANID IN(" + jobID + ") ORDER BY SEQ";                    
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 10 AND SCANID IN(" + jobID + ") ORDER BY SEQ";                    
                 StringBuilder queryObject = new StringBuilder(sql);                
                 ds = m_DALObj.ExecuteRead(queryObject);                             
 
@@ -218,15 +218,15 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
             {
                 string sql;
                 sql = "SELECT 'LessThan 1 Year' AS LASTACCESED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,1 AS SEQ FROM " +
-                    " TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1) < 1 AND SCANID IN(" + jobID + ")" +
+                    " TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365) < 1 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'Between 1 Year To 3 Year' AS LASTACCESED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,2 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1) < 3 AND (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 1 AND SCANID IN(" + jobID + ")" +
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365) < 3 AND (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 1 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'Between 3 Years To 5 Years' AS LASTACCESED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,3 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  < 5 AND (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 3 AND SCANID IN(" + jobID + ")" +
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  < 5 AND (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 3 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'Between 5 Years To 10 Years' AS LASTACCESED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,4 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 5 AND (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  < 10 AND SCANID IN(" + jobID + ")" +
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 5 AND (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  < 10 AND SCANID IN(" + jobID + ")" +
                     " UNION SELECT  'More Than 10 Years' AS LASTACCESED, COUNT(*) AS NUMBEROFFILES,ROUND(IIF(ISNull(Sum(FileSize/1048576)),0,Sum(FileSize/1048576)),3) AS Total,5 AS SEQ " +
-                    " FROM TBL_FILE WHERE (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 10 AND SCANID IN(" + jobID + ") ORDER BY SEQ";                    
+                    " FROM TBL_FILE WHERE (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 10 AND SCANID IN(" + jobID + ") ORDER BY SEQ";                    
                 StringBuilder queryObject = new StringBuilder(sql);                
                 ds = m_DALObj.ExecuteRead(queryObject);                                                             
                 ds.Tables[0].Columns[0].ColumnName = "Last Accessed";
@@ -458,26 +458,26 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
 
             if (Sequence == "1")
             {
-                sql2 = "(DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1) < 1 AND SCANID IN(" + JobID + ")";
+                sql2 = "(DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365) < 1 AND SCANID IN(" + JobID + ")";
             }
             else if (Sequence == "2")
             {
-                sql2 = "(DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1) < 3 AND (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 1 AND SCANID IN(" + JobID + ")";
+                sql2 = "(DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365) < 3 AND (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 1 AND SCANID IN(" + JobID + ")";
 
             }
             else if (Sequence == "3")
             {
-                sql2 = "(DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  < 5 AND (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 3 AND SCANID IN(" + JobID + ")";
+                sql2 = "(DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  < 5 AND (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 3 AND SCANID IN(" + JobID + ")";
 
             }
             else if (Sequence == "4")
             {
-                sql2 = " (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 5 AND (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  < 10 AND SCANID IN(" + JobID + ")";
+                sql2 = " (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 5 AND (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  < 10 AND SCANID IN(" + JobID + ")";
 
             }
             else if (Sequence == "5")
             {
-                sql2 = " (DATEDIFF('YYYY',DATE(),LASTMODIFIED)* -1)  >= 10 AND SCANID IN(" + JobID + ")";
+                sql2 = " (DATEDIFF('D',DATE(),LASTMODIFIED)* -1 / 365)  >= 10 AND SCANID IN(" + JobID + ")";
 
             }
 
@@ -510,26 +510,26 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
 
             if (Sequence == "1")
             {
-                sql2 = "(DATEDIFF('YYYY',DATE(),LASTACCESED)* -1) < 1 AND SCANID IN(" + JobID + ")";
+                sql2 = "(DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365) < 1 AND SCANID IN(" + JobID + ")";
             }
             else if (Sequence == "2")
             {
-                sql2 = "(DATEDIFF('YYYY',DATE(),LASTACCESED)* -1) < 3 AND (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 1 AND SCANID IN(" + JobID + ")";
+                sql2 = "(DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365) < 3 AND (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 1 AND SCANID IN(" + JobID + ")";
 
             }
             else if (Sequence == "3")
             {
-                sql2 = "(DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  < 5 AND (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 3 AND SCANID IN(" + JobID + ")";
+                sql2 = "(DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  < 5 AND (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 3 AND SCANID IN(" + JobID + ")";
 
             }
             else if (Sequence == "4")
             {
-                sql2 = " (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 5 AND (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  < 10 AND SCANID IN(" + JobID + ")";
+                sql2 = " (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 5 AND (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  < 10 AND SCANID IN(" + JobID + ")";
 
             }
             else if (Sequence == "5")
             {
-                sql2 = " (DATEDIFF('YYYY',DATE(),LASTACCESED)* -1)  >= 10 AND SCANID IN(" + JobID + ")";
+                sql2 = " (DATEDIFF('D',DATE(),LASTACCESED)* -1 / 365)  >= 10 AND SCANID IN(" + JobID + ")";
 
             }
 

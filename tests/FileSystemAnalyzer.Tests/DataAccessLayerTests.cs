@@ -109,15 +109,15 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             string threeYearsAgo = DateTime.Now.AddYears(-3).ToString();
             DataRow row = m_dal.ExecuteRead(new StringBuilder(
                 "SELECT ISNull(NULL) AS [IsNullOfNull], ISNull(5) AS B, LEN(\"abcd\") AS C, " +
-                "(DATEDIFF('YYYY',DATE(),'" + threeYearsAgo + "')* -1) AS D, IIF(1 > 2, 'yes', 'no') AS E, ROUND(2/3.0, 3) AS F, " +
-                "DATEDIFF('YYYY', '" + new DateTime(2019, 12, 31).ToString() + "', '" + new DateTime(2020, 1, 1).ToString() + "') AS G")).Tables[0].Rows[0];
+                "(DATEDIFF('D',DATE(),'" + threeYearsAgo + "')* -1 / 365) AS D, IIF(1 > 2, 'yes', 'no') AS E, ROUND(2/3.0, 3) AS F, " +
+                "DATEDIFF('D', '" + new DateTime(2019, 12, 31, 23, 0, 0).ToString() + "', '" + new DateTime(2020, 3, 1).ToString() + "') AS G")).Tables[0].Rows[0];
             Assert.Equal(1L, row["IsNullOfNull"]);
             Assert.Equal(0L, row["B"]);
             Assert.Equal(4L, row["C"]);
             Assert.Equal(3L, row["D"]);
             Assert.Equal("no", row["E"]);
             Assert.Equal(0.667, row["F"]);
-            Assert.Equal(1L, row["G"]);
+            Assert.Equal(61L, row["G"]);
         }
     }
 }

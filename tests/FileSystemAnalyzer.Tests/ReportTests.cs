@@ -121,6 +121,23 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             Assert.Contains(m_root, Array.ConvertAll(reports.f_dsJobScanPath.Tables[0].Select(), r => (string)r[0]));
         }
 
+        [Fact]
+        public void FileFromLastYearButUnderAYearOldIsUnderAYear()
+        {
+            // the last day of last year, unless that is a year ago or more
+            DateTime lastYear = DateTime.Today.AddDays(-Math.Min(DateTime.Today.DayOfYear, 364)).AddHours(12);
+            string root = Jobs.NewFolder();
+            string file = Jobs.WriteFile(Path.Combine(root, "december.txt"), 10);
+            File.SetLastWriteTime(file, lastYear);
+            File.SetLastAccessTime(file, lastYear);
+            EntViewReports reports = Reports(Jobs.Scan("last year " + Guid.NewGuid(), root));
+
+            Assert.Equal("1:0 0:0 0:0 0:0 0:0", Rows(reports.f_dsHistoryReport));
+            Assert.Equal("1:0 0:0 0:0 0:0 0:0", Rows(reports.f_dsLastAccessedReport));
+            Assert.Equal(new[] { "december.txt" }, Names(new DataAccess().GetHistoryFileList(reports.f_QueryFilter, "1")));
+            Assert.Equal(new[] { "december.txt" }, Names(new DataAccess().GetLastAccesedFileList(reports.f_QueryFilter, "1")));
+        }
+
         private static string[] Names(DataSet files)
         {
             string[] names = Array.ConvertAll(files.Tables[0].Select(), r => (string)r["FileName"]);
