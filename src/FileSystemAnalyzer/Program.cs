@@ -13,12 +13,12 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
     {
         /// <summary>
         /// The main entry point for the application: one running instance at a time, which holds
-        /// a lock on a file beside the program while it runs.
+        /// a lock on a file in the user's local application data folder while it runs.
         /// </summary>
         [STAThread]
         static void Main()
         {
-            using (FileStream obj_InstanceLock = new FileStream(Path.Combine(Application.StartupPath, "FileSystemAnalyzer.lock"),
+            using (FileStream obj_InstanceLock = new FileStream(Path.Combine(Application.LocalUserAppDataPath, "FileSystemAnalyzer.lock"),
                 FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
                 try
