@@ -114,6 +114,10 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
         {
             LoadControlViewReports();
         }
+        private void panelforUserControl_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            e.Control.Dispose();
+        }
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();

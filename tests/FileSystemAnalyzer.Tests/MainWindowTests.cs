@@ -5,7 +5,7 @@ using Xunit;
 namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
 {
     /// <summary>
-    /// The main window opens on the job list, and its tool strip and menu switch the panel.
+    /// The main window opens on the job list, and its tool strip and menu switch the panel, releasing the control they replace.
     /// </summary>
     public class MainWindowTests
     {
@@ -15,10 +15,11 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             using (FrmMain main = new FrmMain())
             {
                 main.Show();
-                Assert.IsType<ViewJobs>(Assert.Single(main.panelforUserControl.Controls));
+                Control jobList = Assert.IsType<ViewJobs>(Assert.Single(main.panelforUserControl.Controls));
 
                 main.toolStripBtn_createJob.PerformClick();
                 Assert.IsType<AddJob>(Assert.Single(main.panelforUserControl.Controls));
+                Assert.True(jobList.IsDisposed);
 
                 main.jobListToolStripMenuItem1.PerformClick();
                 Assert.IsType<ViewJobs>(Assert.Single(main.panelforUserControl.Controls));
