@@ -666,6 +666,7 @@ namespace PrinoVex.Archiving.Engine
                 catch (Exception e)
                 {
                     m_objLogFile.Error(DateTime.Now.ToString() + " DataAccessLayer    ->  " + "prepareFilter" + "  ->  " + e.StackTrace + Environment.NewLine + e.Message);
+                    throw;
                 }
             }
 

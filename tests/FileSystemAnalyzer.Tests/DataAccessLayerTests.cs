@@ -82,6 +82,11 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             {
                 new Filter { FieldName = "FileSize", Value = 1.5, Operator = Operator.NOTEQUALTO }
             }, types)));
+            Assert.ThrowsAny<Exception>(() => m_dal.prepareFilter(new[]
+            {
+                new Filter { FieldName = "ScanID", Value = 7, Operator = Operator.EQUALTO },
+                new Filter { FieldName = "FileName", Value = null, Operator = Operator.EQUALTO }
+            }, types));
         }
 
         [Fact]
