@@ -945,7 +945,7 @@ namespace PrinoVex.Archiving.Engine
                     filter = filter.Trim();
                     if (filter != "")
                     {
-                        if (!filter.StartsWith("WHERE"))
+                        if (!filter.StartsWith("WHERE", StringComparison.OrdinalIgnoreCase))
                         {
                             selectQuery.Append(" WHERE " + filter);
                         }

@@ -38,6 +38,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             DataTable dt = m_dal.ReadRecord("TBL_JOB", null, "ScanID=" + first).Tables[0];
             Assert.Equal(new object[] { "01", "it's" }, new[] { dt.Rows[0]["ScanName"], dt.Rows[0]["Description"] });
             Assert.True(m_dal.RecordExist("TBL_JOB", "ScanName='two'"));
+            Assert.True(m_dal.RecordExist("TBL_JOB", "where ScanID=" + second));
 
             Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "007" }, "ScanID=" + first));
             Assert.True(m_dal.UpdateRecord("TBL_JOB", new[] { "Description" }, new[] { "+5" }, "ScanID", first.ToString()));
