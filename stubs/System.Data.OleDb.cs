@@ -108,8 +108,7 @@ namespace System.Data.OleDb
                 return null;
             }
             string sql = Regex.Replace(jetSql, @"\bISNULL\s*\(", "[ISNULL](", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
-            return Regex.Replace(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+(.*)$", "SELECT $2 LIMIT $1", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return Regex.Replace(sql, @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
         }
     }
 

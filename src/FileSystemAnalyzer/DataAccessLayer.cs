@@ -562,7 +562,7 @@ namespace PrinoVex.Archiving.Engine
             IDataAdapter adapter     = null;
             try
             {
-                string strQuery = "SELECT TOP 1 * FROM " + tableName;
+                string strQuery = "SELECT * FROM " + tableName + " WHERE 1=0";
                 
                 Connection = getConnection();
                 Command = getCommand(strQuery, Connection);

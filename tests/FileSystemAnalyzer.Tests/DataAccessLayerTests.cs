@@ -100,6 +100,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             Assert.True(dal.CreateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "one" }, out first));
             Assert.True(dal.CreateRecord("TBL_JOB", new[] { "ScanName" }, new[] { "two" }, out second));
             Assert.Equal(new[] { 1, 2 }, new[] { first, second });
+            Assert.Equal("System.String", dal.getDataTypes("TBL_JOB")["ScanName"]);
         }
 
         [Fact]
