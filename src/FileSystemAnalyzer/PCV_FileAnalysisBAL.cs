@@ -41,12 +41,13 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                 string[] factjob = { "ScanName", "Description", "ScanTime" };
                 string[] fvalues = { sname, sdesc, System.DateTime.Now.ToString() };
                 ScanID = m_objDAL.InsertJob(factjob, fvalues);
+                int SequenceID = 0;
                 foreach (string spath in entAdd.m_ListBoxPath)
                 {
                     try
                     {
                         string[] rsSearch = { spath };
-                        FillDirectories(rsSearch, ScanID);
+                        FillDirectories(rsSearch, ScanID, SequenceID++);
                     }
                     catch (Exception ex)
                     {
@@ -67,17 +68,17 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
 
         /// <param name="dirPath">Filed called dirPath.</param>
         /// <param name="ScanID">Filed called ScanID.</param>
+        /// <param name="SequenceID">Filed called SequenceID.</param>
         /// <returns>nothing</returns>
-        public void FillDirectories(string[] dirPath, int ScanID)
+        public void FillDirectories(string[] dirPath, int ScanID, int SequenceID)
         {
-            int i = 0;
             foreach (string dir in dirPath)
             {
 
                 try
                 {
                     string[] Dires = Directory.GetDirectories(dir, "*.*", SearchOption.TopDirectoryOnly);
-                    fillScanDetail(ScanID, dir, i);
+                    fillScanDetail(ScanID, dir, SequenceID);
                     long size = 0;
                     DateTime laccess;
                     DateTime lModified;
@@ -134,7 +135,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                         try
                         {
                             string[] DiresSub = Directory.GetDirectories(dir, "*.*", SearchOption.TopDirectoryOnly);
-                            FillDirectories(DiresSub, ScanID);
+                            FillDirectories(DiresSub, ScanID, SequenceID);
                         }
                         catch (Exception ex)
                         {
@@ -143,7 +144,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis
                         try
                         {
                             string[] Files = Directory.GetFiles(dir, "*.*", SearchOption.TopDirectoryOnly);
-                            FillFiles(ScanID, Files, i);
+                            FillFiles(ScanID, Files, SequenceID);
                         }
                         catch (Exception ex)
                         {

@@ -44,6 +44,29 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
         }
 
         [Fact]
+        public void EachScanPathOfAJobHasItsOwnSequence()
+        {
+            string first = Jobs.NewFolder();
+            string second = Jobs.NewFolder();
+            Jobs.WriteFile(Path.Combine(first, "a.txt"), 1);
+            Jobs.WriteFile(Path.Combine(second, "sub", "b.txt"), 1);
+
+            DataRow job = Jobs.Scan("two paths " + Guid.NewGuid(), first, second);
+
+            DataAccessLayer dal = new DataAccessLayer(ConfigurationManager.AppSettings["ConnectionString"] + Application.StartupPath + @"\FileAnaliser.mdb",
+                DataAccessLayer.StoreType.MSAccess);
+            DataTable files = dal.ExecuteRead(new StringBuilder("SELECT FileName, SequenceID FROM TBL_FILE WHERE ScanID=" + job[0] +
+                " ORDER BY FileName")).Tables[0];
+            Assert.Equal(new object[] { "a.txt", 0L, "b.txt", 1L }, new[] { files.Rows[0][0], files.Rows[0][1], files.Rows[1][0], files.Rows[1][1] });
+            DataTable paths = dal.ExecuteRead(new StringBuilder("SELECT ScanPath, SequenceID FROM TBL_JOBDETAIL WHERE ScanID=" + job[0])).Tables[0];
+            Assert.Equal(3, paths.Rows.Count);
+            foreach (DataRow path in paths.Rows)
+            {
+                Assert.Equal(((string)path[0]).StartsWith(second) ? 1L : 0L, path[1]);
+            }
+        }
+
+        [Fact]
         public void ScanOfFoldersWithoutFilesIsListed()
         {
             string root = Jobs.NewFolder();
