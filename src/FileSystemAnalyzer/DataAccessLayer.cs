@@ -540,16 +540,22 @@ namespace PrinoVex.Archiving.Engine
             DataTable dt = null;
 
             conn.Open();
-            switch (m_DatabaseType)
+            try
             {
-                case StoreType.MSAccess:
-                    {
-                        dt = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys, new object[] { null, null, tablename });
+                switch (m_DatabaseType)
+                {
+                    case StoreType.MSAccess:
+                        {
+                            dt = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys, new object[] { null, null, tablename });
 
-                        break;
-                    }
+                            break;
+                        }
+                }
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
             return dt;
         }
 
