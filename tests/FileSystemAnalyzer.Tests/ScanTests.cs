@@ -14,6 +14,9 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
     /// </summary>
     public class ScanTests
     {
+        private readonly DataAccessLayer m_dal = new DataAccessLayer(ConfigurationManager.AppSettings["ConnectionString"] + Application.StartupPath + @"\FileAnaliser.mdb",
+            DataAccessLayer.StoreType.MSAccess);
+
         [Fact]
         public void ScanStoresFoldersAndFilesWithTheirLevels()
         {
@@ -32,9 +35,7 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
             Assert.Equal(4L, job["FILECOUNT"]);
             Assert.Equal(3, ObjectHolder.m_FolderCount);
             Assert.Equal(4, ObjectHolder.m_FileCount);
-            DataAccessLayer dal = new DataAccessLayer(ConfigurationManager.AppSettings["ConnectionString"] + Application.StartupPath + @"\FileAnaliser.mdb",
-                DataAccessLayer.StoreType.MSAccess);
-            DataTable files = dal.ExecuteRead(new StringBuilder("SELECT FileName, Extension, FileSize, Level, FilePath FROM TBL_FILE WHERE ScanID=" +
+            DataTable files = m_dal.ExecuteRead(new StringBuilder("SELECT FileName, Extension, FileSize, Level, FilePath FROM TBL_FILE WHERE ScanID=" +
                 job[0] + " ORDER BY FileName")).Tables[0];
             Assert.Equal(new object[] { "a.txt", ".txt", 10.0 }, new[] { files.Rows[0][0], files.Rows[0][1], files.Rows[0][2] });
             Assert.Equal(new object[] { "d.bin", ".bin", 40.0 }, new[] { files.Rows[3][0], files.Rows[3][1], files.Rows[3][2] });
@@ -53,12 +54,10 @@ namespace QUARENOR.Migration.SharePoint.FileAnalysis.Tests
 
             DataRow job = Jobs.Scan("two paths " + Guid.NewGuid(), first, second);
 
-            DataAccessLayer dal = new DataAccessLayer(ConfigurationManager.AppSettings["ConnectionString"] + Application.StartupPath + @"\FileAnaliser.mdb",
-                DataAccessLayer.StoreType.MSAccess);
-            DataTable files = dal.ExecuteRead(new StringBuilder("SELECT FileName, SequenceID FROM TBL_FILE WHERE ScanID=" + job[0] +
+            DataTable files = m_dal.ExecuteRead(new StringBuilder("SELECT FileName, SequenceID FROM TBL_FILE WHERE ScanID=" + job[0] +
                 " ORDER BY FileName")).Tables[0];
             Assert.Equal(new object[] { "a.txt", 0L, "b.txt", 1L }, new[] { files.Rows[0][0], files.Rows[0][1], files.Rows[1][0], files.Rows[1][1] });
-            DataTable paths = dal.ExecuteRead(new StringBuilder("SELECT ScanPath, SequenceID FROM TBL_JOBDETAIL WHERE ScanID=" + job[0])).Tables[0];
+            DataTable paths = m_dal.ExecuteRead(new StringBuilder("SELECT ScanPath, SequenceID FROM TBL_JOBDETAIL WHERE ScanID=" + job[0])).Tables[0];
             Assert.Equal(3, paths.Rows.Count);
             foreach (DataRow path in paths.Rows)
             {
